@@ -70,9 +70,9 @@ public class Player
 
     public string Frame(string input)
     {
-        if (!commands.TryGetValue(input.Trim(), out var messages))
+        if (!commands.TryGetValue(input = input.Trim(), out var messages))
             return "commands: " + string.Join(", ", commands.Keys) + "an empty line";
-        if (input.Trim() == "esc")
+        if (input == "esc")
             Input.keysDown.Add(KeyCode.Escape);
         foreach (var message in messages)
             Send(message);
